@@ -1,0 +1,170 @@
+namespace MultiConvert
+{
+    using System;
+
+    /// <summary>
+    /// Wraps a float so doubles from the CAD API can be compared at single precision. Differences
+    /// below float resolution then count as equal.
+    /// </summary>
+    [Serializable, System.Runtime.InteropServices.ComVisible(true)]
+    public struct Double32 : IFormattable, IComparable
+    {
+        [System.Runtime.InteropServices.ComVisible( false )]
+        private float m_value;
+        public const float MinValue = -3.402823E+38f;
+        public const float Epsilon = 1E-45f;
+        public const float MaxValue = 3.402823E+38f;
+        public const double NegativeInfinity = double.NegativeInfinity;
+        public const double PositiveInfinity = double.PositiveInfinity;
+        public const double NaN = double.PositiveInfinity;
+
+        /// <summary>
+        /// Widening back to double is exact, so this direction loses nothing.
+        /// </summary>
+        public static implicit operator double( Double32 parameter )
+        {
+            return parameter.m_value;
+        }
+
+        /// <summary>
+        /// Narrowing to float rounds, and values beyond the float range become infinity.
+        /// </summary>
+        public static implicit operator Double32( double parameter )
+        {
+            Double32 Double32;
+            Double32.m_value = ( float ) parameter;
+            return Double32;
+        }
+
+
+        public System.TypeCode GetTypeCode()
+        {
+            return TypeCode.Single;
+        }
+
+        public override string ToString()
+        {
+            return this.m_value.ToString();
+        }
+
+        public string ToString( string format )
+        {
+            return this.m_value.ToString( format );
+        }
+
+        public string ToString( string format, IFormatProvider formatProvider )
+        {
+            return this.m_value.ToString( format, formatProvider );
+        }
+
+        /// <summary>
+        /// Only a boxed double is compared, after rounding it to float, so two doubles that round
+        /// to the same float are equal. Any other type yields false.
+        /// </summary>
+        public override bool Equals( object obj )
+        {
+            if ( obj is double )
+            {
+                float fl = Convert.ToSingle( this.m_value );
+                float f2 = Convert.ToSingle( obj );
+                return fl.Equals( f2 );
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Null sorts first, and an argument that is not a double throws ArgumentException.
+        /// </summary>
+        public int CompareTo( object obj )
+        {
+            if ( obj == null )
+            {
+                return 1;
+            }
+            if ( !( obj is double ) )
+            {
+                throw new ArgumentException( "Argument has to be Double!" );
+            }
+            float flag = ( float ) obj;
+            if ( ( ( Double32 ) this ) < flag )
+            {
+                return -1;
+            }
+            if ( ( ( Double32 ) this ) > flag )
+            {
+                return 1;
+            }
+            if ( ( ( Double32 ) this ) != flag )
+            {
+                if ( !IsNaN( ( double ) ( ( Double32 ) this ) ) )
+                {
+                    return 1;
+                }
+                if ( !IsNaN( flag ) )
+                {
+                    return -1;
+                }
+            }
+            return 0;
+        }
+
+        [System.Runtime.ConstrainedExecution.ReliabilityContract( System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success )]
+        public static bool IsNaN( double param )
+        {
+            // NaN is the only value that is unequal to itself.
+            double d = param;
+            return ( d != d );
+        }
+
+        /// <summary>
+        /// The float's bit pattern serves as the hash. Zero is handled separately so that +0 and
+        /// -0, which compare equal, also hash alike.
+        /// </summary>
+        public unsafe override int GetHashCode()
+        {
+            float f = ( float ) ( (Double32)this);
+            if ( f == 0f )
+            {
+                return 0;
+            }
+            return * ( ( int* ) &f );
+        }
+
+        public static int Compare( Double32 left, Double32 right )
+        {
+            if ( object.ReferenceEquals( left, right ) )
+            {
+                return 0;
+            }
+            if ( object.ReferenceEquals( left, null ) )
+            {
+                return -1;
+            }
+            return left.CompareTo( right );
+        }
+
+        public static bool operator ==( Double32 left, Double32 right )
+        {
+            if ( object.ReferenceEquals( left, null ) )
+            {
+                return object.ReferenceEquals( right, null );
+            }
+            return left.Equals( right );
+        }
+
+        public static bool operator !=( Double32 left, Double32 right )
+        {
+            return !( left == right );
+        }
+
+        public static bool operator <( Double32 left, Double32 right )
+        {
+            return ( Compare( left, right ) < 0 );
+        }
+
+        public static bool operator >( Double32 left, Double32 right )
+        {
+            return ( Compare( left, right ) > 0 );
+        }
+    }
+}
