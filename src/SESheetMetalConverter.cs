@@ -65,7 +65,7 @@ namespace MultiConvert
 
                                 for ( int i = 0; i <= 1; i++ )
                                 {
-                                    edge = ( Edge ) edges.Item( i );
+                                    edge = ( Edge ) edges.Item( i + 1 );
                                     edge.GetFaces( out numofentries, ref faceobjects );
 
                                     flatfaces.SetValue( ( Face ) faceobjects.GetValue( 0 ), i + ( i * 1 ) );
