@@ -16,7 +16,7 @@ namespace MultiConvert
         public const float MaxValue = 3.402823E+38f;
         public const double NegativeInfinity = double.NegativeInfinity;
         public const double PositiveInfinity = double.PositiveInfinity;
-        public const double NaN = double.PositiveInfinity;
+        public const double NaN = double.NaN;
 
         /// <summary>
         /// Widening back to double is exact, so this direction loses nothing.
@@ -85,12 +85,12 @@ namespace MultiConvert
             {
                 throw new ArgumentException( "Argument has to be Double!" );
             }
-            float flag = ( float ) obj;
-            if ( ( ( Double32 ) this ) < flag )
+            float flag = ( float ) ( double ) obj;
+            if ( this.m_value < flag )
             {
                 return -1;
             }
-            if ( ( ( Double32 ) this ) > flag )
+            if ( this.m_value > flag )
             {
                 return 1;
             }
@@ -140,7 +140,7 @@ namespace MultiConvert
             {
                 return -1;
             }
-            return left.CompareTo( right );
+            return left.CompareTo( ( double ) right );
         }
 
         public static bool operator ==( Double32 left, Double32 right )
@@ -149,7 +149,7 @@ namespace MultiConvert
             {
                 return object.ReferenceEquals( right, null );
             }
-            return left.Equals( right );
+            return left.Equals( ( double ) right );
         }
 
         public static bool operator !=( Double32 left, Double32 right )

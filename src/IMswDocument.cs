@@ -15,7 +15,7 @@ namespace MultiConvert
         string Path { [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         [DispId(15)]
-        IMswSections Sections { [return: MarshalAs(UnmanagedType.AsAny)] get; }
+        IMswSections Sections { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         /// <summary>
         /// Arguments are positional by DispId; the Optional ones may be omitted, and the order of
@@ -23,20 +23,26 @@ namespace MultiConvert
         /// </summary>
         [DispId(376)]
         void SaveAs(
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object fileName,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object fileFormat, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object lockComments, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object password,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object addtoRecentFiles, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object writePassword, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object readOnlyRecommended, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object embedTrueTypeFonts, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object saveFormsData, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object saveAsAoceLetter, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object encoding, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object insertLineBreaks, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object allowSubstitutions, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object lineEnding, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object addBiDiMarks);
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object fileName,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object fileFormat, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object lockComments, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object password,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object addtoRecentFiles, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object writePassword, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object readOnlyRecommended, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object embedTrueTypeFonts, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object saveFormsData, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object saveAsAoceLetter, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object encoding, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object insertLineBreaks, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object allowSubstitutions, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object lineEnding, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object addBiDiMarks);
+
+        [DispId(1105)]
+        void Close(
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object saveChanges,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object originalFormat,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object routeDocument);
     }
 }

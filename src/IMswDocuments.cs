@@ -24,9 +24,9 @@ namespace MultiConvert
         /// </summary>
         [DispId(1105)]
         void Close(
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object saveChanges, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object originalFormat, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object routeDocument);
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object saveChanges, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object originalFormat, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object routeDocument);
 
         /// <summary>
         /// Only fileName is required, and it must stay first; the other fifteen are optional and
@@ -35,21 +35,21 @@ namespace MultiConvert
         [DispId(19)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IMswDocument Open(
-            [In, MarshalAs(UnmanagedType.AsAny)] object fileName,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object confirmConversions, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object readOnly,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object addToRecentFiles, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object passwordDocument,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object rasswordTemplate,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object revert,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object writePasswordDocument, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object writePasswordTemplate, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object format, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object encoding,
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object visible, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object openAndRepair, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object documentDirection, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object noEncodingDialog, 
-            [In, Optional, MarshalAs(UnmanagedType.AsAny)] object xmlTransform);
+            [In, MarshalAs(UnmanagedType.Struct)] object fileName,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object confirmConversions, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object readOnly,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object addToRecentFiles, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object passwordDocument,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object rasswordTemplate,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object revert,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object writePasswordDocument, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object writePasswordTemplate, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object format, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object encoding,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object visible, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object openAndRepair, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object documentDirection, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object noEncodingDialog, 
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object xmlTransform);
     }
 }

@@ -17,6 +17,6 @@ namespace MultiConvert
         /// DispId 0 is the default member.
         /// </summary>
         [DispId(0)]
-        IMswRange Range { [return: MarshalAs(UnmanagedType.AsAny)] get; }
+        IMswRange Range { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

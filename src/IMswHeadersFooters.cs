@@ -18,7 +18,7 @@ namespace MultiConvert
         /// 32-bit value.
         /// </summary>
         [DispId(0)]
-        [return: MarshalAs(UnmanagedType.AsAny)]
+        [return: MarshalAs(UnmanagedType.Interface)]
         IMswHeaderFooter Item([MarshalAs(UnmanagedType.I4)] int index);
     }
 }

@@ -14,6 +14,6 @@ namespace MultiConvert
         /// Gives access to the fields within this range.
         /// </summary>
         [DispId(0x40)]
-        IMswFields Fields { [return: MarshalAs(UnmanagedType.AsAny)] get; }
+        IMswFields Fields { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -11,6 +11,6 @@ namespace MultiConvert
     public interface IMswSection
     {
         [DispId(0x79)]
-        IMswHeadersFooters Headers { [return: MarshalAs(UnmanagedType.AsAny)] get; }
+        IMswHeadersFooters Headers { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

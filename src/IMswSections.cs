@@ -17,7 +17,7 @@ namespace MultiConvert
         /// Item is the default member, reached by DispId 0, with a 32-bit index.
         /// </summary>
         [DispId(0)]
-        [return: MarshalAs(UnmanagedType.AsAny)]
+        [return: MarshalAs(UnmanagedType.Interface)]
         IMswSection Item([MarshalAs(UnmanagedType.I4)] int index);
     }
 }

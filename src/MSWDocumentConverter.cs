@@ -11,7 +11,7 @@ namespace MultiConvert
     {
         MSWordWrapper Application;
 
-        IMswDocument Document;
+        internal IMswDocument Document;
 
         public MSWDocumentConverter( IMswDocument WordDoc, MSWordWrapper Base )
         {

@@ -56,8 +56,8 @@ namespace MultiConvert
 
         public override void CloseDocuments()
         {
-            // Closes every open document, not only the one opened here; true saves changes.
-            Documents.Close( true, Reflection.Missing.Value, Reflection.Missing.Value );
+            // Closes only the document opened here; false leaves its file as it was.
+            Document.Document.Close( false, Reflection.Missing.Value, Reflection.Missing.Value );
         }
 
         public override string ConvertDocument( string convertMethod, string toFileName )

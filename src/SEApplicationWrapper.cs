@@ -121,8 +121,9 @@ namespace MultiConvert
         public override void CloseDocuments()
         {
             RemoveHighlight();
-            // Closes all open documents after the highlight is cleared.
-            Application.Documents.Close();
+            // Closes only the document opened here, which is the active one, after the highlight
+            // is cleared.
+            ( ( SolidEdgeApp.SolidEdgeDocument ) Application.ActiveDocument ).Close();
         }
 
         public override void ReArrangeApplication()

@@ -45,7 +45,7 @@ namespace MultiConvert
             , object rasswordTemplate, object revert, object writePasswordDocument, object writePasswordTemplate, object format
             , object encoding, object visible, object openAndRepair, object documentDirection, object noEncodingDialog, object xmlTransform )
         {
-            ActiveDocument = new MswDocument( ( string ) fileName );
+            ActiveDocument = new MswDocument( ( string ) fileName, open );
             open.Add( ActiveDocument );
             return ActiveDocument;
         }
@@ -55,10 +55,13 @@ namespace MultiConvert
     {
         readonly string Text;
 
-        internal MswDocument( string fileName )
+        readonly List<IMswDocument> Open;
+
+        internal MswDocument( string fileName, List<IMswDocument> open )
         {
             Text = File.ReadAllText( fileName );
             Path = System.IO.Path.GetDirectoryName( fileName );
+            Open = open;
         }
 
         public string Path { get; }
@@ -70,6 +73,11 @@ namespace MultiConvert
             , object encoding, object insertLineBreaks, object allowSubstitutions, object lineEnding, object addBiDiMarks )
         {
             File.WriteAllText( ( string ) fileName, fileFormat + "\n" + Text );
+        }
+
+        public void Close( object saveChanges, object originalFormat, object routeDocument )
+        {
+            Open.Remove( this );
         }
     }
 

@@ -17,7 +17,7 @@ namespace SolidEdgeAssembly
     public class Occurrences : ItemList<Occurrence>
     { }
 
-    public class AssemblyDocument
+    public class AssemblyDocument : SolidEdgeDocument
     {
         /// <summary>
         /// Names of the occurrences that the simplified envelope is made of; null when there is none.

@@ -58,7 +58,10 @@ namespace SolidEdgeFramework
         { }
     }
 
-    public class Documents
+    /// <summary>
+    /// The documents that are open, in the order of opening.
+    /// </summary>
+    public class Documents : ItemList<object>
     {
         readonly Application Application;
 
@@ -97,12 +100,22 @@ namespace SolidEdgeFramework
                 Application.ActiveDocumentType = lines.Any( words => words[ 0 ] == "weldment" )
                     ? DocumentTypeConstants.igWeldmentAssemblyDocument : DocumentTypeConstants.igAssemblyDocument;
             }
+            ( ( SolidEdgeDocument ) Application.ActiveDocument ).Documents = this;
+            Add( Application.ActiveDocument );
             return Application.ActiveDocument;
         }
+    }
+
+    /// <summary>
+    /// An open document; Close takes it out of the open documents.
+    /// </summary>
+    public class SolidEdgeDocument
+    {
+        internal Documents Documents;
 
         public void Close()
         {
-            Application.ActiveDocument = null;
+            Documents.Remove( this );
         }
     }
 

@@ -31,7 +31,7 @@ namespace SolidEdgePart
         }
     }
 
-    public class SheetMetalDocument
+    public class SheetMetalDocument : SolidEdgeDocument
     {
         public HighlightSets HighlightSets { get; } = new HighlightSets();
 

@@ -66,12 +66,26 @@ namespace MultiConvert.Tests
         }
 
         [Fact]
+        public void CloseDocumentsClosesOnlyTheOpenedDocument()
+        {
+            SEApplicationWrapper cad = new SEApplicationWrapper();
+            cad.OpenDocument( Program.Write( "bracket.psm", Part ) );
+            cad.OpenDocument( Program.Write( "frame.asm", "occurrence A" ) );
+
+            cad.CloseDocuments();
+
+            Assert.Equal( 1, cad.Application.Documents.Count );
+        }
+
+        [Fact]
         public void Double32EqualsAtSinglePrecisionAndGeometrySortsLargestFirst()
         {
             Double32 tenth = 0.1;
             Assert.True( tenth.Equals( 0.1 + 1e-12 ) );
             Assert.False( tenth.Equals( 0.1001 ) );
             Assert.False( tenth.Equals( 0.1f ) );
+            Assert.True( tenth == 0.1 + 1e-12 && tenth != 0.1001 && tenth < 0.2 && tenth > 0.0 );
+            Assert.True( Double32.IsNaN( Double32.NaN ) );
 
             Edge shortEdge = new Edge { Length = 5 }, longEdge = new Edge { Length = 20 };
             ArrayList edges = new ArrayList { new SEEdge( shortEdge ), new SEEdge( longEdge ) };

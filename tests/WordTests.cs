@@ -20,6 +20,10 @@ namespace MultiConvert.Tests
             MSWordWrapper word = new MSWordWrapper();
             word.OpenDocument( letter );
             Assert.Equal( 1, ( ( MswFields ) word.Application.ActiveDocument.Sections.Item( 1 ).Headers.Item( 1 ).Range.Fields ).Updates );
+
+            word.OpenDocument( letter );
+            word.CloseDocuments();
+            Assert.Equal( 1, word.Documents.Count );
         }
     }
 }
