@@ -12,7 +12,7 @@ namespace MultiConvert
         [System.Runtime.InteropServices.ComVisible( false )]
         private float m_value;
         public const float MinValue = -3.402823E+38f;
-        public const float Epsilon = 1E-45f;
+        public const float Epsilon = float.Epsilon;
         public const float MaxValue = 3.402823E+38f;
         public const double NegativeInfinity = double.NegativeInfinity;
         public const double PositiveInfinity = double.PositiveInfinity;
@@ -31,9 +31,9 @@ namespace MultiConvert
         /// </summary>
         public static implicit operator Double32( double parameter )
         {
-            Double32 Double32;
-            Double32.m_value = ( float ) parameter;
-            return Double32;
+            Double32 result;
+            result.m_value = ( float ) parameter;
+            return result;
         }
 
 
@@ -65,9 +65,7 @@ namespace MultiConvert
         {
             if ( obj is double )
             {
-                float fl = Convert.ToSingle( this.m_value );
-                float f2 = Convert.ToSingle( obj );
-                return fl.Equals( f2 );
+                return this.m_value.Equals( Convert.ToSingle( obj ) );
             }
             return false;
         }
@@ -85,22 +83,22 @@ namespace MultiConvert
             {
                 throw new ArgumentException( "Argument has to be Double!" );
             }
-            float flag = ( float ) ( double ) obj;
-            if ( this.m_value < flag )
+            float other = ( float ) ( double ) obj;
+            if ( this.m_value < other )
             {
                 return -1;
             }
-            if ( this.m_value > flag )
+            if ( this.m_value > other )
             {
                 return 1;
             }
-            if ( ( ( Double32 ) this ) != flag )
+            if ( this != other )
             {
-                if ( !IsNaN( ( double ) ( ( Double32 ) this ) ) )
+                if ( !IsNaN( this ) )
                 {
                     return 1;
                 }
-                if ( !IsNaN( flag ) )
+                if ( !IsNaN( other ) )
                 {
                     return -1;
                 }
@@ -112,8 +110,7 @@ namespace MultiConvert
         public static bool IsNaN( double param )
         {
             // NaN is the only value that is unequal to itself.
-            double d = param;
-            return ( d != d );
+            return ( param != param );
         }
 
         /// <summary>
@@ -122,7 +119,7 @@ namespace MultiConvert
         /// </summary>
         public unsafe override int GetHashCode()
         {
-            float f = ( float ) ( (Double32)this);
+            float f = this.m_value;
             if ( f == 0f )
             {
                 return 0;
