@@ -40,7 +40,7 @@ namespace MultiConvert
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object readOnly,
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object addToRecentFiles, 
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object passwordDocument,
-            [In, Optional, MarshalAs(UnmanagedType.Struct)] object rasswordTemplate,
+            [In, Optional, MarshalAs(UnmanagedType.Struct)] object passwordTemplate,
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object revert,
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object writePasswordDocument, 
             [In, Optional, MarshalAs(UnmanagedType.Struct)] object writePasswordTemplate, 

@@ -38,7 +38,7 @@ namespace MultiConvert
             }
             catch ( COMException )
             {
-                Application = ( IMswApplication ) new MswApplicationClass();
+                Application = new MswApplicationClass();
                 Documents = Application.Documents;
             }
         }

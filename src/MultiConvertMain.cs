@@ -75,7 +75,7 @@ namespace MultiConvert
                 // On error, only the exception message is printed.
                 Console.WriteLine( ( DashLine ) 55 + "--- MulitConvert ---" );
                 Console.WriteLine( DateTime.Now );
-                Console.WriteLine( ex.Message.ToString() );
+                Console.WriteLine( ex.Message );
                 Console.WriteLine( ( DashLine ) 75 );
             }
         }

@@ -60,7 +60,7 @@ namespace MultiConvert
             }
             catch ( COMException )
             {
-                Application = ( SolidEdgeApp.Application ) new SolidEdgeApplication();
+                Application = new SolidEdgeApplication();
             }
 
             SEApplicationEvent = ( SolidEdgeApp.DISEApplicationEvents_Event ) Application.ApplicationEvents;

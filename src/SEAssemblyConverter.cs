@@ -31,8 +31,7 @@ namespace MultiConvert
                         if ( !Document.IsAssemblySimplified )
                         {
                             #region Simplified Assembly Bildung
-                            int occ;
-                            int dRows = occ = Document.Occurrences.Count;
+                            int occ = Document.Occurrences.Count;
                             Occurrence[] middles = new Occurrence[occ];
                             Occurrence[] envelop = new Occurrence[0];
 
@@ -57,7 +56,7 @@ namespace MultiConvert
 
                             // Every occurrence is passed as a middle and none as an envelope, with
                             // type and value zero.
-                            Document.CreateOrEditSimplifiedAssembly( saType, ref envArray, saVal, dRows, ref midArray );
+                            Document.CreateOrEditSimplifiedAssembly( saType, ref envArray, saVal, occ, ref midArray );
                             #endregion
                             
                             ConversionResult = Resources.MsgConvByCreatedEnvelope;

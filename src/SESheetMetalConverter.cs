@@ -68,8 +68,8 @@ namespace MultiConvert
                                     edge = ( Edge ) edges.Item( i + 1 );
                                     edge.GetFaces( out numofentries, ref faceobjects );
 
-                                    flatfaces.SetValue( ( Face ) faceobjects.GetValue( 0 ), i + ( i * 1 ) );
-                                    flatfaces.SetValue( ( Face ) faceobjects.GetValue( 1 ), i + ( i * 1 ) + 1 );
+                                    flatfaces.SetValue( ( Face ) faceobjects.GetValue( 0 ), i * 2 );
+                                    flatfaces.SetValue( ( Face ) faceobjects.GetValue( 1 ), i * 2 + 1 );
                                 }
 
                                 // The flat face is chosen among the faces adjacent to the
@@ -103,14 +103,14 @@ namespace MultiConvert
 
 
                             Double32[] cylaxis32 = new Double32[3];
-                            cylaxis32[0] = ( Double32 ) ( double ) cylaxis.GetValue( 0 );
-                            cylaxis32[1] = ( Double32 ) ( double ) cylaxis.GetValue( 1 );
-                            cylaxis32[2] = ( Double32 ) ( double ) cylaxis.GetValue( 2 );
+                            cylaxis32[0] = ( double ) cylaxis.GetValue( 0 );
+                            cylaxis32[1] = ( double ) cylaxis.GetValue( 1 );
+                            cylaxis32[2] = ( double ) cylaxis.GetValue( 2 );
 
                             Double32[] cylcenter32 = new Double32[3];
-                            cylcenter32[0] = ( Double32 ) ( double ) cylcenter.GetValue( 0 );
-                            cylcenter32[1] = ( Double32 ) ( double ) cylcenter.GetValue( 1 );
-                            cylcenter32[2] = ( Double32 ) ( double ) cylcenter.GetValue( 2 );
+                            cylcenter32[0] = ( double ) cylcenter.GetValue( 0 );
+                            cylcenter32[1] = ( double ) cylcenter.GetValue( 1 );
+                            cylcenter32[2] = ( double ) cylcenter.GetValue( 2 );
 
 
                             Array Center2 = new double[3];
@@ -130,17 +130,17 @@ namespace MultiConvert
                                 if ( edge.Geometry is Circle )
                                 {
                                     Circle circle = ( ( Circle ) edge.Geometry );
-                                    circle.GetCircleData( ref Normal2, ref Center2, out Radius2 );
+                                    circle.GetCircleData( ref Center2, ref Normal2, out Radius2 );
 
                                     // All seven values must match at float precision. The first
                                     // matching circle whose export succeeds ends the loop.
                                     if ( dblCylradius.Equals( Radius2 )
-                                        && cylaxis32[0].Equals( Center2.GetValue( 0 ) )
-                                        && cylaxis32[ 1 ].Equals( Center2.GetValue( 1 ) )
-                                        && cylaxis32[ 2 ].Equals( Center2.GetValue( 2 ) )
-                                        && cylcenter32[ 0 ].Equals( Normal2.GetValue( 0 ) )
-                                        && cylcenter32[ 1 ].Equals( Normal2.GetValue( 1 ) )
-                                        && cylcenter32[ 2 ].Equals( Normal2.GetValue( 2 ) )
+                                        && cylaxis32[0].Equals( Normal2.GetValue( 0 ) )
+                                        && cylaxis32[ 1 ].Equals( Normal2.GetValue( 1 ) )
+                                        && cylaxis32[ 2 ].Equals( Normal2.GetValue( 2 ) )
+                                        && cylcenter32[ 0 ].Equals( Center2.GetValue( 0 ) )
+                                        && cylcenter32[ 1 ].Equals( Center2.GetValue( 1 ) )
+                                        && cylcenter32[ 2 ].Equals( Center2.GetValue( 2 ) )
                                         )
                                     {
                                         edge = ( Edge ) edges.Item( i );
