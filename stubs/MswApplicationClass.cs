@@ -42,7 +42,7 @@ namespace MultiConvert
         /// A file that cannot be read throws.
         /// </summary>
         public IMswDocument Open( object fileName, object confirmConversions, object readOnly, object addToRecentFiles, object passwordDocument
-            , object rasswordTemplate, object revert, object writePasswordDocument, object writePasswordTemplate, object format
+            , object passwordTemplate, object revert, object writePasswordDocument, object writePasswordTemplate, object format
             , object encoding, object visible, object openAndRepair, object documentDirection, object noEncodingDialog, object xmlTransform )
         {
             ActiveDocument = new MswDocument( ( string ) fileName, open );
